@@ -53,4 +53,39 @@ namespace TORRONIX
         TextBox,
         Complex,
     }
+
+    /// <summary>
+    /// Trainee fields by their Trainee member names, which are compared as strings.
+    /// </summary>
+    public enum TraineeInfo
+    {
+        ID,
+        PerID,
+        Account,
+        Name,
+        Gender,
+        Birth,
+        Email,
+        Industry,
+        Company,
+        Department,
+        JobTitle,
+        Telephone,
+        CkptSet,
+        ScoreList,
+        DisasterList,
+        UnitCkpt,
+        Score,
+        Disaster,
+    }
+
+    /// <summary>
+    /// CourseCtrl Status values.
+    /// </summary>
+    public static class CONTROLCOURSE
+    {
+        public const int TRAINING = 1;
+        public const int PAUSE = 2;
+        public const int FINAL = 3;
+    }
 }

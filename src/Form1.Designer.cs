@@ -613,10 +613,10 @@ namespace TORRONIX
             // 
             // CurrentTraineeDataGridView
             // 
-            CurrentTraineeDataGridView.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.DisplayedCells;
             CurrentTraineeDataGridView.AutoSizeRowsMode = System.Windows.Forms.DataGridViewAutoSizeRowsMode.DisplayedCells;
             CurrentTraineeDataGridView.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             CurrentTraineeDataGridView.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { IDColumn, NameColumn, GenderColumn, BirthColumn, PerIDColumn, AccountColumn, TelephoneColumn, EmailColumn, IndustryColumn, CompanyColumn, DepartmentColumn, JobTitleColumn });
+            CurrentTraineeDataGridView.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.DisplayedCells;
             CurrentTraineeDataGridView.Location = new System.Drawing.Point(305, 93);
             CurrentTraineeDataGridView.Margin = new System.Windows.Forms.Padding(4);
             CurrentTraineeDataGridView.Name = "CurrentTraineeDataGridView";
@@ -913,10 +913,10 @@ namespace TORRONIX
             // 
             // ScoreboardDataGridView
             // 
-            ScoreboardDataGridView.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.DisplayedCells;
             ScoreboardDataGridView.AutoSizeRowsMode = System.Windows.Forms.DataGridViewAutoSizeRowsMode.DisplayedCells;
             ScoreboardDataGridView.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             ScoreboardDataGridView.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { ScoreBoardUnitCodeColumn, ScoreBoardNameColumn, ScoreBoardPerIDColumn, ScoreBoardPassColumn, ScoreBoardScoreColumn, ScoreBoardStartDateTimeColumn, ScoreBoardEndDateTimeColumn, ScoreBoardTestTimeLastColumn });
+            ScoreboardDataGridView.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.DisplayedCells;
             ScoreboardDataGridView.Location = new System.Drawing.Point(88, 72);
             ScoreboardDataGridView.Name = "ScoreboardDataGridView";
             ScoreboardDataGridView.RowHeadersWidth = 51;

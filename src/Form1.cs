@@ -88,6 +88,13 @@ namespace TORRONIX
         {
             Components.SetForm1(this);
             InitializeComponent();
+            // Mono's DataGridView raises no RowHeaderMouseClick, so its row header clicks are handed
+            // on here.
+            if (Type.GetType("Mono.Runtime") != null)
+            {
+                ChooseTraineeDataGridView.MouseClick += (s, e) => { if (ChooseTraineeDataGridView.HitTest(e.X, e.Y).Type == DataGridViewHitTestType.RowHeader) ChooseTraineeDataGridView_RowHeaderMouseClick(s, null); };
+                ChosenTraineeDataGridView.MouseClick += (s, e) => { if (ChosenTraineeDataGridView.HitTest(e.X, e.Y).Type == DataGridViewHitTestType.RowHeader) ChosenTraineeDataGridView_RowHeaderMouseClick(s, null); };
+            }
             appFacade = new Facade();
             // Must run after InitializeComponent so the designer sizes and locations are the ones
             // recorded for restoring after a zoom.

@@ -40,7 +40,7 @@ namespace TORRONIX.ApplicationFacade
         {
             switch (destination)
             {
-                case Destination.SimReceiver:
+                case Destination.Federate:
                     return SimApp;
                 case Destination.XR:
                     return XRModule;
@@ -121,7 +121,7 @@ namespace TORRONIX.ApplicationFacade
             Dictionary<int, Trainee> currentTrainees = localDatabase.GetCurrentTrainingTrainees();
 
             //檢查測驗成績
-            if (currentTrainees.Any(x => x.Value.Score == "" || x.Value.Disaster == "" || x.Value.UnitCkpt == ""))
+            if (currentTrainees.Any(x => string.IsNullOrEmpty(x.Value.Score) || string.IsNullOrEmpty(x.Value.Disaster) || string.IsNullOrEmpty(x.Value.UnitCkpt)))
             {
                 return false;
             }

@@ -85,9 +85,11 @@ namespace TORRONIX.Network
 
         void Initilize()
         {
-            // No-op handlers so the fire calls in AddGuidDict and RemoveGuidDict never see null.
+            // No-op handlers so the fire calls in AddGuidDict, RemoveGuidDict and
+            // RecieveInteractionHandler never see null.
             NotifyNewObject += (_, _) => { };
             NotifyDelObject += (_, _) => { };
+            RecieveInteraction += (_, _, _) => { };
 
             GuidDict = new Dictionary<string, Dictionary<int, string>>();
             OnRecieveAttribteActions = new Dictionary<Tuple<string, string>, Dictionary<int, Action<string>>>();
