@@ -97,15 +97,7 @@ namespace MqttNetWrapper
                 string line;
                 while ((line = reader.ReadLine()) != null)
                 {
-                    try
-                    {
-                        Dispatch(BusMessage.Parse(line));
-                    }
-                    catch (Exception ex)
-                    {
-                        // A failing handler does not end the connection.
-                        Console.Error.WriteLine(ex);
-                    }
+                    Dispatch(BusMessage.Parse(line));
                 }
             }
             catch (IOException) { }
