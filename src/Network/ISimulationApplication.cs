@@ -14,7 +14,6 @@ namespace TORRONIX.Network
         bool IsConnected { get; }
 
         Action<string, int, string, string> RecieveObject { get; set; }
-        Action<string, string, string> RecieveInteraction { get; set; }
         Action<string, int> NotifyNewObject { get; set; }
         Action<string, int> NotifyDelObject { get; set; }
 
