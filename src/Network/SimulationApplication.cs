@@ -234,9 +234,9 @@ namespace TORRONIX.Network
         /// </summary>
         private void AddGuidDict(string className, string guid)
         {
+            int index = 0;
             lock (GuidDictLock)
             {
-                int index = 0;
                 if (GuidDict.ContainsKey(className))
                 {
                     // A duplicate notification for a known guid leaves the dict alone and fires
@@ -266,9 +266,9 @@ namespace TORRONIX.Network
                     GuidDict.Add(className, new Dictionary<int, string>());
                     GuidDict[className].Add(0, guid);
                 }
-                //Fire this event after editing dict
-                NotifyNewObject(className, index);
             }
+            //Fire this event after editing dict
+            NotifyNewObject(className, index);
         }
 
         private void RemoveGuidDict(string className, string guid)

@@ -12,7 +12,7 @@ namespace MqttNetWrapper
 {
     /// <summary>
     /// Keeps the live objects and hands each message of a class to every federate subscribed to
-    /// it, its sender included.
+    /// it; updates and interactions reach their sender too.
     /// </summary>
     public class WrapperBroker
     {
@@ -122,7 +122,10 @@ namespace MqttNetWrapper
                         objects.RemoveAll(o => o.Guid == message.Guid);
                         break;
                 }
-                connections.Where(c => c.Classes.Contains(message.Class)).ToList().ForEach(c => Write(c, message));
+                // A federate knows its own registrations and deletions from its own calls; they are
+                // not sent back to it, or they could overtake the call that made them.
+                bool toSender = message.Type == "Update" || message.Type == "Interaction";
+                connections.Where(c => c.Classes.Contains(message.Class) && (toSender || c != from)).ToList().ForEach(c => Write(c, message));
             }
         }
 

@@ -36,6 +36,11 @@ namespace TORRONIX.Tests
             watcher.NotifyNewObject += (className, index) => { lock (seen) seen.Add($"new {className} {index}"); };
             watcher.NotifyDelObject += (className, index) => { lock (seen) seen.Add($"del {className} {index}"); };
             await watcher.SubscribeObjectAttribute("Device");
+            // The broker takes a federate's messages in order: once the watcher sees an object of a
+            // class it subscribed later, its Device subscription holds.
+            await watcher.SubscribeObjectAttribute("Probe");
+            await owner.RegisterObject("Probe");
+            RunningMonitor.Until(() => { lock (seen) return seen.Remove("new Probe 0"); });
 
             for (int i = 0; i < 3; i++)
                 await owner.RegisterObject("Device");

@@ -108,7 +108,7 @@ namespace TORRONIX.Tests
         public async Task TheAttendedListOfTheUnitsSimTypeIsChosenFromAndRemovedFrom()
         {
             fx.Scene("ChooseTraineePanel");
-            fx.App.ClearChosenTrainees();
+            fx.Ui(() => fx.App.ClearChosenTrainees());
             string list = fx.XR.Register("AttendedList");
             RunningMonitor.Until(() => fx.XRModule.ContainGuidIndex("AttendedList", 0));
             void Send(string simType, params string[] ids) => fx.XR.Bus.UpdateObjectAttribute("AttendedList", list, new Dictionary<string, string>
@@ -153,7 +153,7 @@ namespace TORRONIX.Tests
             fx.RequestTrainees("T1", "T2");
             fx.ClearSim("ScoreList", "DisasterList", "CkptSet");
             foreach (var className in new[] { "TraineeInfo", "CourseSetting", "CkptSet" })
-                await fx.Sim.Bus.SubscribeObjectAttribute(className);
+                fx.Sim.Subscribe(className);
             fx.Sim.Clear();
             fx.Ui(() => fx.Get<FlowLayoutPanel>("TrainingArgFLPanel").Controls.OfType<ComboBox>().ElementAt(1).SelectedIndex = 1);
 
@@ -201,7 +201,6 @@ namespace TORRONIX.Tests
         public async Task LeavingTheSummaryWithoutUploadClearsTheXRScoreObjectsAndClosingStopsTheAttendedList()
         {
             fx.RequestTrainees("T1");
-            RunningMonitor.Until(() => fx.XRModule.ContainGuidIndex("UnitCkpt", 0));
             fx.XR.Clear();
 
             // What Back2ChooseTraineeBtn does after its confirmation when nothing was uploaded.

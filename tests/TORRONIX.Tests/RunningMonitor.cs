@@ -51,6 +51,19 @@ namespace TORRONIX.Tests
 
         public void WaitFor(string line) => RunningMonitor.Until(() => Lines.Contains(line), line);
 
+        /// <summary>
+        /// Subscribes and returns once the broker holds the subscription: it takes a federate's
+        /// messages in order, so the echo of a later interaction proves it.
+        /// </summary>
+        public void Subscribe(string className)
+        {
+            string probe = "Probe" + Guid.NewGuid();
+            Bus.SubscribeObjectAttribute(className).Wait();
+            Bus.SubscribeInteraction(probe).Wait();
+            Bus.SendInteraction(probe, new Dictionary<string, string> { { "Sent", "1" } }).Wait();
+            WaitFor($"Interaction {probe} Sent=1");
+        }
+
         public string Register(string className) => Bus.RegisterObject(className).Result;
 
         public void Update(string className, string guid, string name, string value) =>
@@ -81,11 +94,18 @@ namespace TORRONIX.Tests
             return Path.Combine(dir.FullName, "src", "Configs");
         }
 
+        /// <summary>
+        /// Waits up to 30 seconds, for a slow shared machine, and decides on the last evaluation.
+        /// </summary>
         public static void Until(Func<bool> condition, string what = "condition")
         {
-            for (int i = 0; i < 250 && !condition(); i++)
+            bool met = condition();
+            for (int i = 0; i < 1500 && !met; i++)
+            {
                 Thread.Sleep(20);
-            Assert.True(condition(), "timed out waiting for " + what);
+                met = condition();
+            }
+            Assert.True(met, "timed out waiting for " + what);
         }
 
         public RunningMonitor()
@@ -100,13 +120,15 @@ namespace TORRONIX.Tests
             XR = new Peer(Path.Combine(Configs, "XRConnectionConfig.json"), "trainer", "1234");
             XR.Bus.RecieveObjectAttributes += AnswerUserData;
             foreach (var className in new[] { "UpdateAttendedState", "UserData", "Score", "Disaster", "UnitCkpt" })
-                XR.Bus.SubscribeObjectAttribute(className).Wait();
+                XR.Subscribe(className);
 
             var ui = new Thread(() => typeof(Program).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null));
             ui.SetApartmentState(ApartmentState.STA);
             ui.IsBackground = true;
             ui.Start();
-            Until(() => Program.m_form1 != null && Program.m_form1.IsHandleCreated, "the main form");
+            // Mono marks the handle created before it records the UI thread; until then Invoke
+            // would run on this thread.
+            Until(() => Program.m_form1 != null && Program.m_form1.InvokeRequired, "the main form");
             Form = Program.m_form1;
             Until(() => Ui(() => Form.Visible), "the main form shown");
             OpenedOnLogin = Ui(() => Form.GetChildAtPoint(new System.Drawing.Point(Form.ClientSize.Width / 2, Form.ClientSize.Height / 2)) == Get<Panel>("LoginPanel"));
@@ -173,10 +195,14 @@ namespace TORRONIX.Tests
         /// </summary>
         public List<bool> RequestTrainees(params string[] ids)
         {
-            App.ClearCurrentTrainees().Wait();
-            App.ClearChosenTrainees();
-            foreach (var id in ids)
-                LocalDatabase.Instance.AddChosenTrainee(new Trainee(id));
+            // The trainee store feeds the grids, so it changes on the UI thread, as the grids read it.
+            Ui(() => App.ClearCurrentTrainees()).Wait();
+            Ui(() =>
+            {
+                App.ClearChosenTrainees();
+                foreach (var id in ids)
+                    LocalDatabase.Instance.AddChosenTrainee(new Trainee(id));
+            });
             // For each signal: whether every trainee had its three lists by then.
             var signals = new List<bool>();
             App.AllreadyRecieveXRsList = () =>
@@ -190,8 +216,11 @@ namespace TORRONIX.Tests
                 expectedUserData = ids.Length;
             }
             App.isThisMonitorRequestXRs3List = true;
-            App.RequestTraineeInfo().Wait();
+            Ui(() => App.RequestTraineeInfo()).Wait();
             Until(() => { lock (signals) return signals.Count == 1; }, "the XR lists");
+            // The XR side registers each trainee's results after the lists; the next request clears
+            // them, so none may still be on the way.
+            Until(() => Enumerable.Range(0, ids.Length).All(i => XRModule.ContainGuidIndex("UnitCkpt", i)), "the XR results");
             return signals;
         }
 

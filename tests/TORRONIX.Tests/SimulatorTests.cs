@@ -59,8 +59,8 @@ namespace TORRONIX.Tests
         public async Task TheButtonSendsItsArgumentsAndTheComplexEntrySendsWhatWasEntered()
         {
             string gas = RegisterGasDetector();
-            await fx.Sim.Bus.SubscribeInteraction("VibratorCtrl");
-            await fx.Sim.Bus.SubscribeObjectAttribute("GasDetector");
+            fx.Sim.Subscribe("VibratorCtrl");
+            fx.Sim.Subscribe("GasDetector");
             var controls = fx.Ui(() => fx.Get<FlowLayoutPanel>("HardwareManipulationFLPanel").Controls.Cast<Control>().ToList());
 
             fx.Click((Button)controls[0]);
@@ -76,9 +76,9 @@ namespace TORRONIX.Tests
         }
 
         [Fact]
-        public async Task CourseButtonsSendTheirStatusAndEndShowsTheSummary()
+        public void CourseButtonsSendTheirStatusAndEndShowsTheSummary()
         {
-            await fx.Sim.Bus.SubscribeInteraction("CourseCtrl");
+            fx.Sim.Subscribe("CourseCtrl");
             fx.Sim.Clear();
 
             fx.Click("StartTrainButton");
