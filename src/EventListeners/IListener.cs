@@ -1,12 +1,9 @@
-using System;
-
 namespace TORRONIX.EventListeners
 {
     /// <summary>
-    /// An action run with each value of the attribute it listens to.
+    /// A listener that the unit's setting file names; nothing calls one through this type.
     /// </summary>
     interface IListener
     {
-        Action<string> Action { get; }
     }
 }
