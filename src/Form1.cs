@@ -115,6 +115,8 @@ namespace TORRONIX
             }
             catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, "連線失敗", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
             }
 
             // Polls up to 25 times at 200 ms, about 5 seconds, for the connection flag. The sleeps
@@ -211,9 +213,8 @@ namespace TORRONIX
             // arrived.
             ToTrainProcessButton.Text = "資料傳輸中請稍後...";
             ToTrainProcessButton.Enabled = false;
-            // A new handler is attached on every click and never removed, so after repeated visits
-            // the event runs ChangeButtonText once per attached handler.
-            appFacade.AllreadyRecieveXRsList += () => { ChangeButtonText("ToTrainProcessButton"); };
+            // The handler replaces any earlier one, so only the button waiting now is changed.
+            appFacade.AllreadyRecieveXRsList = () => { ChangeButtonText("ToTrainProcessButton"); };
         }
 
 
@@ -530,8 +531,16 @@ namespace TORRONIX
             if (ShowScoreUploadedMessageBox() == System.Windows.Forms.DialogResult.Yes)
             {
                 // StartTraining is awaited before the uploaded check, so it runs whether or not
-                // scores were uploaded.
-                await appFacade.StartTraining();
+                // scores were uploaded; if it fails the summary stays, as the AR content is not open.
+                try
+                {
+                    await appFacade.StartTraining();
+                }
+                catch (Exception)
+                {
+                    MessageBox.Show("AR Content尚未開啟", "機器未開啟", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
+                }
                 // Only after an upload are the score list cleared and trainee info re-requested;
                 // Start stays disabled until the XR list arrives. Without an upload the existing
                 // trainees are kept.
@@ -548,7 +557,7 @@ namespace TORRONIX
                     PauseTrainingBtn.Visible = false;
                     StartTrainButton.Enabled = false;
 
-                    appFacade.AllreadyRecieveXRsList += () => { ChangeButtonText("StartTrainButton"); };
+                    appFacade.AllreadyRecieveXRsList = () => { ChangeButtonText("StartTrainButton"); };
                 }
                 appFacade.ClearCurrentTraineesScore();
                 SwitchScene(SimulationProcessPanel);
@@ -573,7 +582,7 @@ namespace TORRONIX
                     thread.Start();
                     ToTrainProcessButton.Text = "資料傳輸中請稍後...";
                     ToTrainProcessButton.Enabled = false;
-                    appFacade.AllreadyRecieveXRsList += () => { ChangeButtonText("ToTrainProcessButton"); };
+                    appFacade.AllreadyRecieveXRsList = () => { ChangeButtonText("ToTrainProcessButton"); };
                 }
                 appFacade.ClearCurrentTraineesScore();
                 SwitchScene(TrainingConfigurationPanel);

@@ -172,10 +172,10 @@ namespace TORRONIX.ApplicationFacade
 
             //上傳UserData至XR
             //刪除所有XR上的UserData
-            for (int i = 0; i < chosenTraineeNum; i++)
+            for (int i = 0; i < traineeNum; i++)
             {
-                // Deletes indices 0 to chosenTraineeNum-1, and the loop below re-registers the
-                // same number in the same order, so index i matches chosenList[i].
+                // Deletes the traineeNum UserData registered before, and the loop below registers
+                // the chosen ones in order into the freed indices, so index i matches chosenList[i].
                 await XRModule.DeleteObject(USERDATA, i);
             }
 
@@ -247,7 +247,8 @@ namespace TORRONIX.ApplicationFacade
         public async Task ClearCurrentTrainees()
         {
             IsScoreUploaded = false;
-            foreach (var trkp in localDatabase.GetCurrentTrainingTrainees())
+            // A copy, as each delete removes its trainee from the store while a request is pending.
+            foreach (var trkp in localDatabase.GetCurrentTrainingTrainees().ToList())
             {
                 await XRModule.DeleteObject("UserData", trkp.Key);
             }

@@ -66,21 +66,24 @@ namespace TORRONIX.Network
             string className, string attrName, Action<string> func, int guidIndex = 0)
         {
             var t = new Tuple<string, string>(className, attrName);
-            if (!OnRecieveAttribteActions.ContainsKey(t))
+            lock (OnRecieveAttribteActions)
             {
-                OnRecieveAttribteActions.Add(t, new Dictionary<int, Action<string>>());
-            }
+                if (!OnRecieveAttribteActions.ContainsKey(t))
+                {
+                    OnRecieveAttribteActions.Add(t, new Dictionary<int, Action<string>>());
+                }
 
-            if (!OnRecieveAttribteActions[t].ContainsKey(guidIndex))
-            {
-                // Starts from a no-op so += and the later invoke never hit null.
-                OnRecieveAttribteActions[t].Add(guidIndex, x => { });
-            }
+                if (!OnRecieveAttribteActions[t].ContainsKey(guidIndex))
+                {
+                    // Starts from a no-op so += and the later invoke never hit null.
+                    OnRecieveAttribteActions[t].Add(guidIndex, x => { });
+                }
 
-            OnRecieveAttribteActions[t][guidIndex] += (value) =>
-            {
-                func(value);
-            };
+                OnRecieveAttribteActions[t][guidIndex] += (value) =>
+                {
+                    func(value);
+                };
+            }
         }
 
         void Initilize()
@@ -114,16 +117,23 @@ namespace TORRONIX.Network
             RecieveObject += (className, guidIndex, attrName, attributeValue) =>
             {
                 var t = new Tuple<string, string>(className, attrName);
-                if (!OnRecieveAttribteActions.ContainsKey(t))
+                Action<string> action;
+                // The callback is taken under the lock and run after it, so a callback may assign
+                // another one.
+                lock (OnRecieveAttribteActions)
                 {
-                    OnRecieveAttribteActions.Add(t, new Dictionary<int, Action<string>>());
-                }
-                if (!OnRecieveAttribteActions[t].ContainsKey(guidIndex))
-                {
-                    OnRecieveAttribteActions[t].Add(guidIndex, x => { });
-                }
+                    if (!OnRecieveAttribteActions.ContainsKey(t))
+                    {
+                        OnRecieveAttribteActions.Add(t, new Dictionary<int, Action<string>>());
+                    }
+                    if (!OnRecieveAttribteActions[t].ContainsKey(guidIndex))
+                    {
+                        OnRecieveAttribteActions[t].Add(guidIndex, x => { });
+                    }
 
-                OnRecieveAttribteActions[t][guidIndex](attributeValue);
+                    action = OnRecieveAttribteActions[t][guidIndex];
+                }
+                action(attributeValue);
             };
 
         }
@@ -151,11 +161,15 @@ namespace TORRONIX.Network
 
         public async Task SendAttribute(string className, string attributeName, string attributeValue, int guidIndex = 0)
         {
-            // Reads GuidDict without the lock, unlike the other accessors.
-            if (!GuidDict.ContainsKey(className)) throw new NoObjectRegisteredException(className);
-            if (!GuidDict[className].ContainsKey(guidIndex)) throw new IndexingObjectNotExistException();
+            string guid;
+            lock (GuidDictLock)
+            {
+                if (!GuidDict.ContainsKey(className)) throw new NoObjectRegisteredException(className);
+                if (!GuidDict[className].ContainsKey(guidIndex)) throw new IndexingObjectNotExistException();
+                guid = GuidDict[className][guidIndex];
+            }
             await federate.UpdateObjectAttribute(
-            className, GuidDict[className][guidIndex],
+            className, guid,
                 new Dictionary<string, string>() { { attributeName, attributeValue } });
         }
 
@@ -234,7 +248,7 @@ namespace TORRONIX.Network
         /// </summary>
         private void AddGuidDict(string className, string guid)
         {
-            int index = 0;
+            int index = -1;
             lock (GuidDictLock)
             {
                 if (GuidDict.ContainsKey(className))
@@ -248,8 +262,8 @@ namespace TORRONIX.Network
                     }
                     else
                     {
-                        // Only 0 to 98 are tried; if all are taken the guid is not stored, yet the
-                        // event still fires with index 0.
+                        // Only 0 to 98 are tried; if all are taken the guid is not stored and
+                        // nothing fires.
                         for (int i = 0; i < 99; ++i)
                         {
                             if (!GuidDict[className].ContainsKey(i))
@@ -265,10 +279,12 @@ namespace TORRONIX.Network
                 {
                     GuidDict.Add(className, new Dictionary<int, string>());
                     GuidDict[className].Add(0, guid);
+                    index = 0;
                 }
             }
             //Fire this event after editing dict
-            NotifyNewObject(className, index);
+            if (index != -1)
+                NotifyNewObject(className, index);
         }
 
         private void RemoveGuidDict(string className, string guid)
@@ -309,9 +325,8 @@ namespace TORRONIX.Network
             Dictionary<string, Dictionary<int, string>> tmpDict = null;
             lock (GuidDictLock)
             {
-                // The copy lets callbacks run without holding the lock; the inner dictionaries are
-                // still shared.
-                tmpDict = new Dictionary<string, Dictionary<int, string>>(GuidDict);
+                // The copy, inner dictionaries too, lets callbacks run without holding the lock.
+                tmpDict = GuidDict.ToDictionary(kv => kv.Key, kv => new Dictionary<int, string>(kv.Value));
             }
 
             if (tmpDict.ContainsKey(className))
@@ -387,7 +402,7 @@ namespace TORRONIX.Network
                 }
                 else
                 {
-                    new IndexOutOfRangeException(
+                    throw new IndexOutOfRangeException(
                         $"In UpdateObjectAttribute: {className} is not in GuidDict! \nSubscribe and RegisterObject first!");
                 }
             }

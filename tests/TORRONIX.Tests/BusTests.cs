@@ -71,11 +71,13 @@ namespace TORRONIX.Tests
         }
 
         [Fact]
-        public async Task SendAttributeToAClassWithNoObjectThrows()
+        public async Task SendingToAClassOrIndexWithNoObjectThrows()
         {
             var app = new SimulationApplication(null, config);
             Assert.True(app.IsConnected);
             await Assert.ThrowsAsync<NoObjectRegisteredException>(() => app.SendAttribute("Nothing", "Data", "1"));
+            await app.RegisterObject("Lamp");
+            await Assert.ThrowsAsync<IndexOutOfRangeException>(() => app.UpdateObjectAttribute("Lamp", new Dictionary<string, string> { { "On", "1" } }, 1));
         }
     }
 

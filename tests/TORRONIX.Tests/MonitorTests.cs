@@ -110,16 +110,16 @@ namespace TORRONIX.Tests
             fx.Scene("ChooseTraineePanel");
             fx.Ui(() => fx.App.ClearChosenTrainees());
             string list = fx.XR.Register("AttendedList");
-            RunningMonitor.Until(() => fx.XRModule.ContainGuidIndex("AttendedList", 0));
-            void Send(string simType, params string[] ids) => fx.XR.Bus.UpdateObjectAttribute("AttendedList", list, new Dictionary<string, string>
-            {
-                { "SimType", simType },
-                { "Data", JsonConvert.SerializeObject(ids.Select(id => new { ID = id })) },
-            }).Wait();
+            string other = fx.XR.Register("AttendedList");
+            RunningMonitor.Until(() => fx.XRModule.ContainGuidIndex("AttendedList", 1));
+            string Ids(params string[] ids) => JsonConvert.SerializeObject(ids.Select(id => new { ID = id }));
 
-            Send("GC", "A1", "", "B2", "C3");
+            // Each headset's list is judged by its own SimType, whatever another headset sent since.
+            fx.XR.Update("AttendedList", list, "SimType", "GC");
+            fx.XR.Update("AttendedList", other, "SimType", "SF");
+            fx.XR.Update("AttendedList", list, "Data", Ids("A1", "", "B2", "C3"));
             RunningMonitor.Until(() => Column("ChooseTraineeDataGridView", "TraineeIDColumn").SequenceEqual(new[] { "A1", "", "B2", "C3" }));
-            Send("SF", "Z9");
+            fx.XR.Update("AttendedList", other, "Data", Ids("Z9"));
             Thread.Sleep(300);
             Assert.Equal(new[] { "A1", "", "B2", "C3" }, Column("ChooseTraineeDataGridView", "TraineeIDColumn"));
 
@@ -129,6 +129,7 @@ namespace TORRONIX.Tests
             RowHeaderClick("ChosenTraineeDataGridView", 0);
             Assert.Equal(new[] { "B2" }, Column("ChosenTraineeDataGridView", "ChosenTraineeIDColumn"));
             await fx.XR.Bus.DeleteObject("AttendedList", list);
+            await fx.XR.Bus.DeleteObject("AttendedList", other);
         }
 
         [Fact]
@@ -145,6 +146,21 @@ namespace TORRONIX.Tests
             var checkpoints = LocalDatabase.Instance.GetCurrentTrainingTrainees()[0].CkptSet;
             Assert.Contains("GC0101", checkpoints);
             Assert.DoesNotContain("SF0101", checkpoints);
+
+            // A request for fewer trainees deletes every UserData registered before.
+            fx.XR.Clear();
+            fx.Ui(() =>
+            {
+                fx.App.ClearChosenTrainees();
+                LocalDatabase.Instance.AddChosenTrainee(new Trainee("T1"));
+            });
+            fx.App.isThisMonitorRequestXRs3List = true;
+            fx.Ui(() => fx.App.RequestTraineeInfo()).Wait();
+            fx.XR.WaitFor("Register UserData");
+            Assert.Equal(2, fx.XR.Lines.Count(l => l == "Delete UserData"));
+            // Going back while its records are pending clears the trainees.
+            fx.Ui(() => fx.App.ClearCurrentTrainees()).Wait();
+            Assert.Empty(LocalDatabase.Instance.GetCurrentTrainingTrainees());
         }
 
         [Fact]
@@ -161,6 +177,13 @@ namespace TORRONIX.Tests
             fx.Sim.WaitFor("Update TraineeInfo UnitCode=GC02 TraineeID=T1 Name=NameT1");
             fx.Sim.WaitFor("Update TraineeInfo UnitCode=GC02 TraineeID=T2 Name=NameT2");
             fx.Sim.WaitFor("Interaction CourseSetting Level=1");
+
+            // Retraining from the summary says so too, and the summary stays.
+            fx.Scene("SummaryPanel");
+            fx.Form.BeginInvoke((Action)(() => fx.Click("Back2SimProcessBtn")));
+            fx.Answer(DialogResult.Yes);
+            Assert.Equal("機器未開啟", fx.Answer(DialogResult.OK));
+            Assert.True(fx.Ui(() => fx.Get<Panel>("SummaryPanel").Visible));
 
             await fx.Ui(() => fx.App.TestRegisterARContentObject());
             await fx.Ui(() => fx.App.StartTraining());

@@ -170,6 +170,22 @@ namespace TORRONIX.Tests
         public void Click(string buttonName) => Click(Ui(() => Get<Button>(buttonName)));
 
         /// <summary>
+        /// Answers the message box that the program shows and returns its caption.
+        /// </summary>
+        public string Answer(DialogResult result)
+        {
+            Form box = null;
+            Until(() => (box = Ui(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != Form && f.Visible))) != null, "a message box");
+            string caption = Ui(() =>
+            {
+                box.DialogResult = result;
+                return box.Text;
+            });
+            Until(() => Ui(() => !box.Visible), "the message box closed");
+            return caption;
+        }
+
+        /// <summary>
         /// Shows one screen, as the program's own scene switch does.
         /// </summary>
         public void Scene(string panelName) =>
@@ -236,14 +252,18 @@ namespace TORRONIX.Tests
                     return;
                 answer = userData.ToList();
             }
+            var lists = new List<(string List, string Guid)>();
             foreach (var (userGuid, id) in answer)
             {
                 XR.Bus.UpdateObjectAttribute("UserData", userGuid, new Dictionary<string, string> { { "Name", "Name" + id }, { "Company", "Company" + id } }).Wait();
                 foreach (var list in new[] { "ScoreList", "DisasterList", "CkptSet" })
-                    XR.Update(list, XR.Register(list), "Data", File.ReadAllText(Path.Combine(Configs, "Test" + list + ".json")));
-                foreach (var result in new[] { "Score", "Disaster", "UnitCkpt" })
-                    XR.Register(result);
+                    lists.Add((list, XR.Register(list)));
             }
+            // The lists' data comes last trainee first, as the network may reorder it.
+            foreach (var (list, listGuid) in Enumerable.Reverse(lists))
+                XR.Update(list, listGuid, "Data", File.ReadAllText(Path.Combine(Configs, "Test" + list + ".json")));
+            foreach (var result in answer.SelectMany(_ => new[] { "Score", "Disaster", "UnitCkpt" }))
+                XR.Register(result);
         }
     }
 

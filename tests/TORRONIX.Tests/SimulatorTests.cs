@@ -73,6 +73,20 @@ namespace TORRONIX.Tests
             fx.Click((Button)controls[4]);
             fx.Sim.WaitFor("Update GasDetector Gas=H2S Concentration=35");
             await fx.Sim.Bus.DeleteObject("GasDetector", gas);
+
+            // A complex entry whose target is an interaction sends that interaction.
+            string setting = Path.GetTempFileName();
+            File.WriteAllText(setting, @"{ ""Manipulation"": { ""Configs"": [ { ""ControlType"": ""Complex"", ""TargetType"": ""Interaction"", ""TargetClass"": ""GasLeakCtrl"", ""Index"": 0,
+                ""ComplexItems"": [ { ""ControlType"": ""TextBox"", ""TargetArgument"": ""Concentration"" }, { ""ControlType"": ""Button"", ""Text"": ""送出"" } ] } ] } }");
+            await fx.Sim.Bus.SubscribeInteraction("GasLeakCtrl");
+            fx.Sim.Subscribe("GasLeakCtrl");
+            var panel = fx.Ui(() => fx.Get<FlowLayoutPanel>("HardwareManipulationFLPanel"));
+            await fx.Ui(() => new HardManipulationInitializer(fx.App, new Setting.Reader(setting)).Initialize());
+            var added = fx.Ui(() => panel.Controls.Cast<Control>().Skip(controls.Count).ToList());
+            fx.Ui(() => added[0].Text = "50");
+            fx.Click((Button)added[1]);
+            fx.Sim.WaitFor("Interaction GasLeakCtrl Concentration=50");
+            fx.Ui(() => added.ForEach(panel.Controls.Remove));
         }
 
         [Fact]

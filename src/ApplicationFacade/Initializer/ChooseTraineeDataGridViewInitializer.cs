@@ -26,8 +26,6 @@ namespace TORRONIX.ApplicationFacade.Initializer
         ILocalDatabase localDatabase = LocalDatabase.Instance;
         Form1.Components components = Form1.Components.Instance;
 
-        bool isRightSimType = false;
-
         #endregion
 
         #region Ctors
@@ -103,8 +101,8 @@ namespace TORRONIX.ApplicationFacade.Initializer
             int maxTrainee = 4;
             for (int i = 0; i < maxTrainee; i++)
             {
-                // The shared flag relies on SimType arriving before Data for the same object;
-                // otherwise Data is judged by another headset's SimType.
+                // Each headset index has its own flag, set by its SimType before its Data arrives.
+                bool isRightSimType = false;
                 XRModule.AssignRecieveAttributeAction("AttendedList", "SimType", value => {
                     if (ChosenSimType == value)
                         isRightSimType = true;

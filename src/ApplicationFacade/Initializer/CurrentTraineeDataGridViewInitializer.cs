@@ -19,12 +19,15 @@ namespace TORRONIX.ApplicationFacade.Initializer
         private string simType { get;}
 
         /// <summary>
-        /// Each flag is set when the last trainee index's list arrives; an earlier index clears it
-        /// again.
+        /// Each flag is set once every current trainee's index has its list, in whatever order the
+        /// lists arrive; the sets hold the indexes received so far.
         /// </summary>
         private bool alreadyRecieveXR_CKPTSET = false;
         private bool alreadyRecieveXR_SCORELIST = false;
         private bool alreadyRecieveXR_DISASTERLIST = false;
+        private readonly HashSet<int> recievedXR_CKPTSET = new HashSet<int>();
+        private readonly HashSet<int> recievedXR_SCORELIST = new HashSet<int>();
+        private readonly HashSet<int> recievedXR_DISASTERLIST = new HashSet<int>();
 
         private readonly string USERDATA = "UserData";
         private ILocalDatabase localDatabase = LocalDatabase.Instance;
@@ -91,9 +94,8 @@ namespace TORRONIX.ApplicationFacade.Initializer
                     string ckptDataString = ckptProcessor.TransferCkptFormat(attributeValue, simType);
                     localDatabase.UpdateCurrnetTrainee(guidIndex, TraineeInfo.CkptSet, ckptDataString);
 
-                    // With 3 current trainees the flag is set only by index 2, so out-of-order
-                    // arrival can leave it false after all three came in.
-                    if (guidIndex == localDatabase.GetCurrentTrainingTrainees().Count - 1)
+                    recievedXR_CKPTSET.Add(guidIndex);
+                    if (localDatabase.GetCurrentTrainingTrainees().Keys.All(recievedXR_CKPTSET.Contains))
                     {
                         alreadyRecieveXR_CKPTSET = true;
                     }
@@ -109,7 +111,8 @@ namespace TORRONIX.ApplicationFacade.Initializer
                 {
                     localDatabase.UpdateCurrnetTrainee(guidIndex, TraineeInfo.ScoreList, attributeValue);
 
-                    if (guidIndex == localDatabase.GetCurrentTrainingTrainees().Count - 1)
+                    recievedXR_SCORELIST.Add(guidIndex);
+                    if (localDatabase.GetCurrentTrainingTrainees().Keys.All(recievedXR_SCORELIST.Contains))
                     {
                         alreadyRecieveXR_SCORELIST = true;
                     }
@@ -125,7 +128,8 @@ namespace TORRONIX.ApplicationFacade.Initializer
                 {
                     localDatabase.UpdateCurrnetTrainee(guidIndex, TraineeInfo.DisasterList, attributeValue);
 
-                    if (guidIndex == localDatabase.GetCurrentTrainingTrainees().Count - 1)
+                    recievedXR_DISASTERLIST.Add(guidIndex);
+                    if (localDatabase.GetCurrentTrainingTrainees().Keys.All(recievedXR_DISASTERLIST.Contains))
                     {
                         alreadyRecieveXR_DISASTERLIST = true;
                     }
@@ -143,6 +147,9 @@ namespace TORRONIX.ApplicationFacade.Initializer
                     alreadyRecieveXR_CKPTSET = false;
                     alreadyRecieveXR_DISASTERLIST = false;
                     alreadyRecieveXR_SCORELIST = false;
+                    recievedXR_CKPTSET.Clear();
+                    recievedXR_DISASTERLIST.Clear();
+                    recievedXR_SCORELIST.Clear();
                     App.isThisMonitorRequestXRs3List = false;
                     // Throws if no AllreadyRecieveXRsList handler was assigned.
                     App.AllreadyRecieveXRsList();

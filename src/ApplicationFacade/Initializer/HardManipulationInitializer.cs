@@ -111,9 +111,16 @@ namespace TORRONIX.ApplicationFacade.Initializer
                                 {
                                     action();
                                 }
-                                // A complex entry always sends an object attribute update,
-                                // whatever its TargetType is.
-                                await SimApp.UpdateObjectAttribute(hmMessage.ClassName, hmMessage.ArgumentDict, hmMessage.GuidIndex);
+                                // Like a button entry, an object update or an interaction by its
+                                // TargetType.
+                                if (hmMessage.ClassType == "Object")
+                                {
+                                    await SimApp.UpdateObjectAttribute(hmMessage.ClassName, hmMessage.ArgumentDict, hmMessage.GuidIndex);
+                                }
+                                else
+                                {
+                                    await SimApp.SendInteraction(hmMessage.ClassName, hmMessage.ArgumentDict);
+                                }
                             };
                             hmflp.Controls.Add(button);
                             hmflp.SetFlowBreak(button, true);

@@ -117,12 +117,11 @@ namespace TORRONIX.ApplicationFacade.Initializer
 
         public async Task Initialize()
         {
-            // The grid handler is attached before subscribing, so no store change during startup
-            // is missed.
+            // Both handlers are attached before subscribing, so no store change or update sent
+            // as soon as a subscription is made is missed.
             localDatabase.NotifyCurrentTrainee += UpdateScoreDGV;
-            await SubscribeDataObject();
-
             SimApp.RecieveObject += UpdateLocalDataBaseCurrentTrainee;
+            await SubscribeDataObject();
         }
     }
 }
