@@ -78,7 +78,6 @@ namespace TORRONIX.Tests
             string setting = Path.GetTempFileName();
             File.WriteAllText(setting, @"{ ""Manipulation"": { ""Configs"": [ { ""ControlType"": ""Complex"", ""TargetType"": ""Interaction"", ""TargetClass"": ""GasLeakCtrl"", ""Index"": 0,
                 ""ComplexItems"": [ { ""ControlType"": ""TextBox"", ""TargetArgument"": ""Concentration"" }, { ""ControlType"": ""Button"", ""Text"": ""送出"" } ] } ] } }");
-            await fx.Sim.Bus.SubscribeInteraction("GasLeakCtrl");
             fx.Sim.Subscribe("GasLeakCtrl");
             var panel = fx.Ui(() => fx.Get<FlowLayoutPanel>("HardwareManipulationFLPanel"));
             await fx.Ui(() => new HardManipulationInitializer(fx.App, new Setting.Reader(setting)).Initialize());
