@@ -86,6 +86,7 @@ namespace TORRONIX.Tests
             fx.Click((Button)added[1]);
             fx.Sim.WaitFor("Interaction GasLeakCtrl Concentration=50");
             fx.Ui(() => added.ForEach(panel.Controls.Remove));
+            File.Delete(setting);
         }
 
         [Fact]
