@@ -42,7 +42,11 @@ namespace TORRONIX.Database
 
         public void UpdateCurrnetTrainee(int index, TraineeInfo traineeInfo, string value)
         {
-            CurrentTrainees[index].UpdateInfo(traineeInfo, value);
+            // An index no longer in training, as when a headset's data arrives after going back,
+            // is dropped; one lookup, as the store may change on the UI thread meanwhile.
+            if (!CurrentTrainees.TryGetValue(index, out Trainee trainee))
+                return;
+            trainee.UpdateInfo(traineeInfo, value);
             // Notify actions are invoked without null checks, so a subscriber must be set before
             // any change. The same dictionary or list instance is passed, not a copy.
             NotifyCurrentTrainee(CurrentTrainees);

@@ -158,9 +158,13 @@ namespace TORRONIX.Tests
             fx.Ui(() => fx.App.RequestTraineeInfo()).Wait();
             fx.XR.WaitFor("Register UserData");
             Assert.Equal(2, fx.XR.Lines.Count(l => l == "Delete UserData"));
-            // Going back while its records are pending clears the trainees.
+            // Going back while its records are pending clears the trainees; a list arriving after
+            // that is dropped, and the program reads on.
             fx.Ui(() => fx.App.ClearCurrentTrainees()).Wait();
             Assert.Empty(LocalDatabase.Instance.GetCurrentTrainingTrainees());
+            fx.XR.Update("CkptSet", fx.XR.Register("CkptSet"), "Data", File.ReadAllText(Path.Combine(RunningMonitor.Configs, "TestCkptSet.json")));
+            fx.XR.Register("CkptSet");
+            RunningMonitor.Until(() => fx.XRModule.ContainGuidIndex("CkptSet", 1), "the next message read");
         }
 
         [Fact]
