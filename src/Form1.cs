@@ -9,6 +9,8 @@ namespace TORRONIX
     public partial class Form1 : Form
     {
         Facade appFacade;
+        // The broker of the chosen unit's simulator bus, stopped when the form closes.
+        MqttNetWrapper.WrapperBroker brokerWrapper;
         private delegate void Del_ChangeButtomText(string buttonName);
 
 
@@ -239,28 +241,32 @@ namespace TORRONIX
         /// </summary>
         private async void ChooseScaffoldButton_Click(object sender, EventArgs e)
         {
-            // The scene switches before connecting; if the simulator never connects within about 5
-            // seconds, the broker is stopped and the menu is shown again.
+            // The scene switches before connecting; if activating fails, or the simulator never
+            // connects within about 5 seconds, the broker is stopped and the menu is shown again.
             SwitchScene(ChooseTraineePanel);
             string codebookJsonFilePath = "../../../Configs/ScaffoldCodebook.json";
             string connectionConfigJsonFilePath = "../../../Configs/ConnectionConfig.json";
             string settingJsonFilePath = "../../../Configs/ScaffoldSetting.json";
 
             // ----------- 假裝模擬器端有一個Broker 在執行------------
-            MqttNetWrapper.WrapperBroker brokerWrapper = new MqttNetWrapper.WrapperBroker(codebookJsonFilePath, connectionConfigJsonFilePath);
+            brokerWrapper = new MqttNetWrapper.WrapperBroker(codebookJsonFilePath, connectionConfigJsonFilePath);
             brokerWrapper.Start();
             System.Threading.Thread.Sleep(1000);
 
             try
             {
-                // Exceptions are swallowed; success is judged only by the IsSimAppConnected poll
-                // below.
+                // A failed activation shows its error; otherwise success is judged by the
+                // IsSimAppConnected poll below.
                 await appFacade.ActivateSimApp(codebookJsonFilePath, connectionConfigJsonFilePath, settingJsonFilePath);
 
 
             }
             catch (Exception ex)
             {
+                brokerWrapper.Stop();
+                SwitchScene(SimulationMenuPanel);
+                MessageBox.Show(ex.Message, "連線失敗", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
             }
 
             for (int i=0; i<=24; i++)
@@ -290,7 +296,7 @@ namespace TORRONIX
 
 
             // ----------- 假裝模擬器端有一個Broker 在執行------------
-            MqttNetWrapper.WrapperBroker brokerWrapper = new MqttNetWrapper.WrapperBroker(codebookJsonFilePath, connectionConfigJsonFilePath);
+            brokerWrapper = new MqttNetWrapper.WrapperBroker(codebookJsonFilePath, connectionConfigJsonFilePath);
             brokerWrapper.Start();
             System.Threading.Thread.Sleep(1000);
 
@@ -300,7 +306,10 @@ namespace TORRONIX
             }
             catch (Exception ex)
             {
-                
+                brokerWrapper.Stop();
+                SwitchScene(SimulationMenuPanel);
+                MessageBox.Show(ex.Message, "連線失敗", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
             }
 
             
@@ -332,7 +341,7 @@ namespace TORRONIX
 
 
             // ----------- 假裝模擬器端有一個Broker 在執行------------
-            MqttNetWrapper.WrapperBroker brokerWrapper = new MqttNetWrapper.WrapperBroker(codebookJsonFilePath, connectionConfigJsonFilePath);
+            brokerWrapper = new MqttNetWrapper.WrapperBroker(codebookJsonFilePath, connectionConfigJsonFilePath);
             brokerWrapper.Start();
             System.Threading.Thread.Sleep(1000);
             try
@@ -341,6 +350,10 @@ namespace TORRONIX
             }
             catch (Exception ex)
             {
+                brokerWrapper.Stop();
+                SwitchScene(SimulationMenuPanel);
+                MessageBox.Show(ex.Message, "連線失敗", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
             }
 
             
@@ -373,7 +386,7 @@ namespace TORRONIX
             string settingJsonFilePath = "../../../Configs/ChemicalSetting.json";
 
             // ----------- 假裝模擬器端有一個Broker 在執行------------
-            MqttNetWrapper.WrapperBroker brokerWrapper = new MqttNetWrapper.WrapperBroker(codebookJsonFilePath, connectionConfigJsonFilePath);
+            brokerWrapper = new MqttNetWrapper.WrapperBroker(codebookJsonFilePath, connectionConfigJsonFilePath);
             brokerWrapper.Start();
             System.Threading.Thread.Sleep(1000);
             try
@@ -382,6 +395,10 @@ namespace TORRONIX
             }
             catch (Exception ex)
             {
+                brokerWrapper.Stop();
+                SwitchScene(SimulationMenuPanel);
+                MessageBox.Show(ex.Message, "連線失敗", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
             }
           
 
@@ -780,6 +797,7 @@ namespace TORRONIX
         /// </summary>
         private async void Form1_Closing(Object sender, FormClosedEventArgs e)
         {
+            brokerWrapper?.Stop();
             await appFacade.HaltXRUpdatingAttendedList();
         }
 

@@ -81,6 +81,10 @@ namespace TORRONIX.Tests
             Assert.StartsWith("受訓人員：", labels[2]);
             Assert.Equal(new[] { "Button", "Label", "ComboBox", "TextBox", "Button" }, manipulation);
             Assert.Equal(Enumerable.Range(1, 4).Select(i => "rtsp://127.0.0.1:8554/chemical" + i), streams);
+
+            // Chosen first where its setting file could not be read, the unit showed the error and
+            // the menu again, its bus stopped.
+            Assert.Equal(("連線失敗", true, false), fx.UnreadableSetting);
         }
 
         [Fact]

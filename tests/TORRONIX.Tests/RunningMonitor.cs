@@ -83,6 +83,9 @@ namespace TORRONIX.Tests
         public readonly Form1 Form;
         internal readonly Facade App;
         public readonly bool OpenedOnLogin;
+        // What choosing a unit whose setting file can't be read showed: the box's caption, whether
+        // the menu came back, whether its bus still took a peer.
+        public readonly (string Caption, bool Menu, bool BusJoined) UnreadableSetting;
         int expectedUserData;
         readonly List<(string Guid, string ID)> userData = new List<(string, string)>();
 
@@ -140,6 +143,14 @@ namespace TORRONIX.Tests
                 Get<TextBox>("PasswordTextBox").Text = "1234";
             });
             Click("LoginButton");
+            string elsewhere = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString(), "Configs")).FullName;
+            File.Copy(Path.Combine(Configs, "ConnectionConfig.json"), Path.Combine(elsewhere, "ConnectionConfig.json"));
+            string build = Directory.GetCurrentDirectory();
+            Directory.SetCurrentDirectory(Directory.CreateDirectory(Path.Combine(elsewhere, "..", "bin", "Debug", "net48")).FullName);
+            Form.BeginInvoke((Action)(() => Click("ChooseChemicalButton")));
+            UnreadableSetting = (Answer(DialogResult.OK), Ui(() => Get<Panel>("SimulationMenuPanel").Visible), new Peer(Path.Combine(Configs, "ConnectionConfig.json")).Bus.IsConnected);
+            Directory.SetCurrentDirectory(build);
+            Directory.Delete(Path.Combine(elsewhere, ".."), true);
             Click("ChooseChemicalButton");
             Sim = new Peer(Path.Combine(Configs, "ConnectionConfig.json"));
         }
