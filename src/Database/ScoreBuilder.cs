@@ -15,7 +15,7 @@ namespace TORRONIX.Database
         public static Score ParseFile(string Path)
         {
 
-            Score pSettingJObject = null;
+            Score score = null;
             if (File.Exists(Path))
             {
                 // The StreamReader is used only to detect the encoding; the file is then read in
@@ -24,14 +24,14 @@ namespace TORRONIX.Database
                 {
                     string jsonStr = File.ReadAllText(Path, sr.CurrentEncoding);
 
-                    pSettingJObject =
+                    score =
                         JsonConvert.DeserializeObject<Score>(jsonStr);
                 }
             }
             else
                 throw (new FileNotFoundException("Cannot find setting file at " + Path));
             // May return null when the file content is the JSON literal null.
-            return pSettingJObject;
+            return score;
         }
     }
 }

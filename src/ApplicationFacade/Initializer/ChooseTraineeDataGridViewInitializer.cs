@@ -116,8 +116,8 @@ namespace TORRONIX.ApplicationFacade.Initializer
                     {
                         // The whole attended list is replaced by each accepted message, not
                         // merged.
-                        var customerLIst = JsonConvert.DeserializeObject<List<Trainee>>(value);
-                        localDatabase.ReplaceAttendedTrainee(customerLIst);
+                        var attendedTrainees = JsonConvert.DeserializeObject<List<Trainee>>(value);
+                        localDatabase.ReplaceAttendedTrainee(attendedTrainees);
                     }
                 }, i);
             }
