@@ -39,8 +39,6 @@ namespace TORRONIX.ApplicationFacade.Initializer
             dgv = components.CurrentTraineeDGV;
             App = app;
             simType = chosenSimType.Substring(0, 2);
-            // This local is never used.
-            ISimulationApplication SimApp = App.GetApp(Destination.Federate);
         }
 
         #region Functions

@@ -27,7 +27,7 @@ namespace TORRONIX.ApplicationFacade.Initializer
         {
             foreach(var _hi in HardwareInfos)
             {
-                ISimulationApplication? SimApp = null;
+                ISimulationApplication SimApp = null;
                 if(_hi.Destination == Destination.Federate.ToString())
                 {
                     SimApp = App.GetApp(Destination.Federate);
